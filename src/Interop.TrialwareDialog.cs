@@ -3,6 +3,7 @@ namespace TrialwareDialog {
 	using System.Runtime.InteropServices;
 	
 	
+	[ComImport()]
 	[Guid("8497de90-6c02-40ff-9c59-3f130bb2a752")]
 	[CoClass(typeof(TrialDialogClass))]
 	public interface TrialDialog : _TrialDialog {
@@ -67,6 +68,16 @@ namespace TrialwareDialog {
 		[DispId(1610809373)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Show();
+		
+		public virtual extern event __TrialDialog_BuyProductEventHandler BuyProduct;
+	}
+	
+	[ComEventInterface(typeof(__TrialDialog), typeof(__TrialDialog_EventProvider))]
+	[TypeLibType(((short)(16)))]
+	[ComVisible(false)]
+	public interface __TrialDialog_Event {
+		
+		event __TrialDialog_BuyProductEventHandler BuyProduct;
 	}
 	
 	[ComVisible(false)]
